@@ -1,0 +1,3 @@
+public static class Constants {
+	public static bool DEBUG = false;
+}

@@ -1,0 +1,5 @@
+public enum RingStyle {
+	ENABLED,
+	CURRENT,
+	DISABLED
+}
