@@ -33,7 +33,7 @@ public class LevelSprite : MonoBehaviour {
 		this.level = level;
 		
 		if(Constants.DEBUG && text != null) {
-
+			text.text = real_level.ToString();
 		}
 	}
 	

@@ -9,4 +9,5 @@ public class tk2dSprite : MonoBehaviour {
 }
 
 public class tk2dTextMesh : MonoBehaviour {
+	public string text;
 }

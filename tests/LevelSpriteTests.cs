@@ -34,4 +34,14 @@ public class LevelSpriteTests {
 		Assert.Equal(new Vector3(6, 0, 0), Program.Tile(3).transform.localPosition);
 	}
 
+	[Fact]
+	public void DebugLabelShowsRealLevel() {
+		Constants.DEBUG = true;
+		LevelSprite tile = Program.Tile(4);
+		Constants.DEBUG = false;
+		Assert.True(tile.text.gameObject.activeSelf);
+		Assert.Equal(new Vector3(0, 0, -5), tile.text.transform.localPosition);
+		Assert.Equal("5", tile.text.text);
+		Assert.False(Program.Tile(4).text.gameObject.activeSelf);
+	}
 }
